@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -201,6 +202,67 @@ namespace UnitedUI
         #endregion Bist
 
         #region Construct/Destruct
+
+        // A result row holds three text lines; a details row holds one.
+        private const int HEIGHT_BIST_NO = 46;
+        private const int HEIGHT_DETAILS = 22;
+
+        // One instance each: DisplayBistResult compares the cells by reference.
+        private static readonly Image IMG_GREEN = CreateDotImage(Color.LimeGreen);
+        private static readonly Image IMG_RED = CreateDotImage(Color.Red);
+        private static readonly Image IMG_TRANSPARENT = new Bitmap(16, 16);
+
+        private TimeSpan m_start;
+        private TimeSpan m_tsDiff;
+        private int m_bistIndexForTimestamp;
+
+        // The text grids of the graphical details and their grids of result images.
+        private List<DataGridView> m_listDgvDetails;
+        private List<DataGridView> m_listDgvDetails2;
+
+        public FormBist()
+        {
+            InitializeComponent();
+
+            m_listDgvDetails = new List<DataGridView>
+            {
+                dgvBistAllDetails, dgvBist1_2Details, dgvBist3Details, dgvBist5Details, dgvBist6Details,
+                dgvBist7Details, dgvBist8Details, dgvBist9Details, dgvBist10Details, dgvBist11Details,
+                dgvBist4Details,
+            };
+            m_listDgvDetails2 = new List<DataGridView>
+            {
+                dgvBistAllDResult, dgvBist1DResult, dgvBist2DResult, dgvBist3DResult, dgvBist5DResult,
+                dgvBist6DResult, dgvBist7DResult, dgvBist8DResult, dgvBist9DResult, dgvBist10DResult,
+                dgvBist11_1DResult, dgvBist11_2DResult, dgvBist4DResult,
+            };
+
+            InitDgvBist();
+            InitDgvDetails();
+            InitDgvBistAllDetails();
+            InitDgvBist1_2Details();
+            InitDgvBist3Details();
+            InitDgvBist5Details();
+            InitDgvBist6Details();
+            InitDgvBist7Details();
+            InitDgvBist8Details();
+            InitDgvBist9Details();
+            InitDgvBist10Details();
+            InitDgvBist11Details();
+            InitDgvBist4Details();
+        }
+
+        private static Image CreateDotImage(Color color)
+        {
+            Bitmap image = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(image))
+            using (Brush brush = new SolidBrush(color))
+            {
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                g.FillEllipse(brush, 2, 2, 12, 12);
+            }
+            return image;
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -466,6 +528,20 @@ namespace UnitedUI
         private void btnReadOptions_Click(object sender, EventArgs e)
         {
             ReadBistOptions();
+        }
+
+        private void btnResetOption_Click(object sender, EventArgs e)
+        {
+            string options = SetBistOptions();
+            if (options == null)
+                return;
+
+            string text = Packet.GetSendPacketString(Packet.Kinds.TestSetBistOptions, options);
+
+            if(!Define.FrmMain.SendData(text))
+            {
+                ADLib.SystemLog.ERROUT("[Packet Send Fail] [Set BIST Options]");
+            }
         }
 
         private void nudBist5_2_Enter(object sender, EventArgs e)

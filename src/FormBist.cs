@@ -10,6 +10,68 @@ namespace UnitedUI
         
         #region BIST Setting ///////////////////////////////////////////////////////////////
         /// <summary>
+        /// DGV 초기화 - BIST ALL 세부정보
+        /// </summary>
+        private void InitDgvBistAllDetails()
+        {
+            string[] headers = { "BIST1/2", "BIST3", "BIST5", "BIST6", "BIST7", "BIST8", "BIST9", "BIST10", "BIST11" };
+
+            dgvBistAllDetails.RowCount = 1;
+            dgvBistAllDetails[0, 0].Selected = false;
+            dgvBistAllDetails.Rows[0].Height = HEIGHT_DETAILS;
+            for (int i = 0; i < dgvBistAllDetails.Columns.Count; ++i)
+            {
+                dgvBistAllDetails.Columns[i].Width = 80;
+                dgvBistAllDetails[i, 0].Value = headers[i];
+            }
+
+            dgvBistAllDResult.RowCount = 1;
+            dgvBistAllDResult[0, 0].Selected = false;
+            dgvBistAllDResult.Rows[0].Height = HEIGHT_DETAILS;
+            for (int i = 0; i < dgvBistAllDResult.Columns.Count; ++i)
+            {
+                dgvBistAllDResult.Columns[i].Width = 80;
+                dgvBistAllDResult.Rows[0].Cells[i].Value = IMG_TRANSPARENT;
+            }
+        }
+
+        /// <summary>
+        /// DGV 초기화 - BIST 1, 2 세부정보
+        /// </summary>
+        private void InitDgvBist1_2Details()
+        {
+            // Rows 0 and 2 hold the CS8 to CS1 headers of BIST1 and BIST2, rows 1 and 3 their bits.
+            dgvBist1_2Details.RowCount = 4;
+            dgvBist1_2Details[0, 0].Selected = false;
+            for (int i = 0; i < dgvBist1_2Details.Rows.Count; ++i)
+            {
+                dgvBist1_2Details.Rows[i].Height = HEIGHT_DETAILS;
+            }
+            for (int i = 0; i < dgvBist1_2Details.Columns.Count; ++i)
+            {
+                dgvBist1_2Details.Columns[i].Width = 90;
+                dgvBist1_2Details[i, 0].Value = "BIST1 CS" + (8 - i).ToString();
+                dgvBist1_2Details[i, 1].Value = "0x7C[" + (7 - i).ToString() + "]";
+                dgvBist1_2Details[i, 2].Value = "BIST2 CS" + (8 - i).ToString();
+                dgvBist1_2Details[i, 3].Value = "0x7D[" + (7 - i).ToString() + "]";
+            }
+
+            dgvBist1DResult.RowCount = 1;
+            dgvBist1DResult[0, 0].Selected = false;
+            dgvBist1DResult.Rows[0].Height = HEIGHT_DETAILS;
+            dgvBist2DResult.RowCount = 1;
+            dgvBist2DResult[0, 0].Selected = false;
+            dgvBist2DResult.Rows[0].Height = HEIGHT_DETAILS;
+            for (int i = 0; i < dgvBist1DResult.Columns.Count; ++i)
+            {
+                dgvBist1DResult.Columns[i].Width = 90;
+                dgvBist1DResult.Rows[0].Cells[i].Value = IMG_TRANSPARENT;
+                dgvBist2DResult.Columns[i].Width = 90;
+                dgvBist2DResult.Rows[0].Cells[i].Value = IMG_TRANSPARENT;
+            }
+        }
+
+        /// <summary>
         /// DGV 초기화 - BIST 3 세부정보
         /// </summary>
         private void InitDgvBist3Details()
@@ -308,7 +370,7 @@ namespace UnitedUI
         /// shorter than 8 characters or with a non-hex pair throws, and the catch reports it and
         /// leaves the controls already set in place.
         /// </summary>
-        private void DisplayBistOptions(string str)
+        internal void DisplayBistOptions(string str)
         {
             byte[] optionBytes = new byte[4];
             int index = 0;
@@ -399,7 +461,7 @@ namespace UnitedUI
         /// the matching detail row and graphical grid. Index 2 carries a 16-bit jitter count in
         /// place of two separate bytes.
         /// </summary>
-        private void DisplayBistResult(string str)
+        internal void DisplayBistResult(string str)
         {
             byte[] byteArr = new byte[3];
             // Index starts at 255 so a parse failure before the first byte matches neither table
@@ -497,9 +559,7 @@ namespace UnitedUI
                         if (!succeeded)
                         {
                             SetDgvDetailsColor(4);
-                            // This call is inside the !succeeded branch, so succeeded ? 1 : 0
-                            // always evaluates to 0 here, and it compares rows 5 and 0.
-                            SetDgvDetailsColor(5, succeeded ? 1 : 0);
+                            SetDgvDetailsColor(5, succeeded);
                         }
                         DisplayGraphicalDetailsBist5(bist5Result, succeeded);
                         break;
