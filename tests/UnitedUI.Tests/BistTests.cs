@@ -257,4 +257,32 @@ namespace UnitedUI.Tests
             Assert.DoesNotContain(LogLines(), line => line.StartsWith("TX"));
         }
     }
+
+    public class StartTests
+    {
+        [Fact]
+        public void WithNoBoardTheLogSaysSoAndSendingFails()
+        {
+            using (FormMain main = new FormMain())
+            {
+                Assert.StartsWith("No board answers", ((TextBox)main.Controls.Find("txtLog", true)[0]).Lines[0]);
+                Assert.False(main.SendData(Packet.GetSendPacketString(Packet.Kinds.TestBistAll)));
+            }
+        }
+
+        [Fact]
+        public void OnlyPacketsOfAKnownKindAreTaken()
+        {
+            Packet.Kinds kind;
+            string data;
+
+            Assert.True(Packet.TryParsePacketString("$5301", out kind, out data));
+            Assert.Equal(Packet.Kinds.TestBistIndividual, kind);
+            Assert.Equal("01", data);
+            Assert.False(Packet.TryParsePacketString("$5", out kind, out data));
+            Assert.False(Packet.TryParsePacketString("#5301", out kind, out data));
+            Assert.False(Packet.TryParsePacketString("$FF01", out kind, out data));
+            Assert.False(Packet.TryParsePacketString("$ZZ01", out kind, out data));
+        }
+    }
 }
