@@ -396,8 +396,7 @@ namespace UnitedUI
             // Timer start is taken only after the packets are sent and grids cleared; the tick
             // handler measures from here.
             DateTime now = DateTime.Now;
-            m_start = new TimeSpan(now.Day, now.Hour, now.Minute,
-                now.Second, now.Millisecond);
+            m_start = new TimeSpan(now.Ticks);
             m_bistIndexForTimestamp = e.RowIndex;
             tmrBist.Enabled = true;
         }
@@ -655,10 +654,9 @@ namespace UnitedUI
         private void tmrBist_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            // The start and this value are built from day, hour, minute, second and millisecond
-            // only, so the difference goes wrong if the run crosses a month boundary; within a
-            // month, a run from 23:59:59.900 to 00:00:00.150 next day still gives 250 ms.
-            TimeSpan ts = new TimeSpan(now.Day, now.Hour, now.Minute, now.Second, now.Millisecond);
+            // The start and this value are built from the whole date, so a run from 23:59:59.900
+            // to 00:00:00.150 on the next day, or the next month, gives 250 ms.
+            TimeSpan ts = new TimeSpan(now.Ticks);
 
             m_tsDiff = ts - m_start;
 
@@ -696,7 +694,7 @@ namespace UnitedUI
             tmrBist.Enabled = true;
 
             DateTime now = DateTime.Now;
-            m_start = new TimeSpan(now.Day, now.Hour, now.Minute, now.Second, now.Millisecond);
+            m_start = new TimeSpan(now.Ticks);
             // 10 routes the timer display to the BIST4 grid instead of dgvBistExcept4.
             m_bistIndexForTimestamp = 10;
 

@@ -474,9 +474,9 @@ namespace UnitedUI
             // include its further ticks.
             tmrBist.Enabled = false;
             DateTime end = DateTime.Now;
-            // The day of month is part of the span so a run crossing midnight still subtracts
-            // correctly. A run crossing a month boundary does not.
-            TimeSpan m_end = new TimeSpan(end.Day, end.Hour, end.Minute, end.Second, end.Millisecond);
+            // The whole date is part of the span so a run crossing midnight or a month boundary
+            // still subtracts correctly.
+            TimeSpan m_end = new TimeSpan(end.Ticks);
             m_tsDiff = m_end - m_start;
             // Shows whole seconds and the first two millisecond digits. For example, 3 s 457 ms
             // shows as "3:45". Only the Seconds component is used, so minutes are dropped.
@@ -510,6 +510,8 @@ namespace UnitedUI
                 MessageBox.Show(e.Message);
                 SystemLog.ERROUT(e.Message);
                 SystemLog.ERROUT(e.StackTrace);
+                // A result that can't be read in full is shown as a failure.
+                succeeded = false;
             }
             // Row 0 of dgvBistExcept4 is the overall summary, so result index n goes to row n + 1.
             int dgvIndex = index + 1;
