@@ -17,12 +17,12 @@ namespace UnitedUI
         {
             this.components = new System.ComponentModel.Container();
             this.dgvBistExcept4 = new System.Windows.Forms.DataGridView();
-            this.UintTest = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitTest = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Result = new System.Windows.Forms.DataGridViewImageColumn();
             this.Time = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvBist4 = new System.Windows.Forms.DataGridView();
-            this.UintTest4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitTest4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Description4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Result4 = new System.Windows.Forms.DataGridViewImageColumn();
             this.Time4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -90,7 +90,7 @@ namespace UnitedUI
             // 
             this.dgvBistExcept4.AllowUserToAddRows = false;
             this.dgvBistExcept4.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.UintTest,
+            this.UnitTest,
             this.Description,
             this.Result,
             this.Time});
@@ -105,7 +105,7 @@ namespace UnitedUI
             // 
             this.dgvBist4.AllowUserToAddRows = false;
             this.dgvBist4.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.UintTest4,
+            this.UnitTest4,
             this.Description4,
             this.Result4,
             this.Time4});
@@ -725,12 +725,12 @@ namespace UnitedUI
             this.tmrBist.Interval = 10;
             this.tmrBist.Tick += new System.EventHandler(this.tmrBist_Tick);
             // 
-            // UintTest
+            // UnitTest
             // 
-            this.UintTest.HeaderText = "Unit Test";
-            this.UintTest.Name = "UintTest";
-            this.UintTest.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.UintTest.Width = 80;
+            this.UnitTest.HeaderText = "Unit Test";
+            this.UnitTest.Name = "UnitTest";
+            this.UnitTest.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.UnitTest.Width = 80;
             // 
             // Description
             // 
@@ -752,12 +752,12 @@ namespace UnitedUI
             this.Time.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Time.Width = 60;
             // 
-            // UintTest4
+            // UnitTest4
             // 
-            this.UintTest4.HeaderText = "Unit Test";
-            this.UintTest4.Name = "UintTest4";
-            this.UintTest4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.UintTest4.Width = 80;
+            this.UnitTest4.HeaderText = "Unit Test";
+            this.UnitTest4.Name = "UnitTest4";
+            this.UnitTest4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.UnitTest4.Width = 80;
             // 
             // Description4
             // 
@@ -878,12 +878,12 @@ namespace UnitedUI
         #endregion
 
         private System.Windows.Forms.DataGridView dgvBistExcept4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UintTest;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitTest;
         private System.Windows.Forms.DataGridViewTextBoxColumn Description;
         private System.Windows.Forms.DataGridViewImageColumn Result;
         private System.Windows.Forms.DataGridViewTextBoxColumn Time;
         private System.Windows.Forms.DataGridView dgvBist4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UintTest4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitTest4;
         private System.Windows.Forms.DataGridViewTextBoxColumn Description4;
         private System.Windows.Forms.DataGridViewImageColumn Result4;
         private System.Windows.Forms.DataGridViewTextBoxColumn Time4;

@@ -96,16 +96,16 @@ namespace UnitedUI
             dgvBistExcept4.Columns[1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             dgvBistExcept4.Columns[2].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            dgvBistExcept4.Rows[0].Cells["UintTest"].Value = "BIST ALL";
-            dgvBistExcept4.Rows[1].Cells["UintTest"].Value = "BIST1\n\nBIST2";
-            dgvBistExcept4.Rows[2].Cells["UintTest"].Value = "BIST3";
-            dgvBistExcept4.Rows[3].Cells["UintTest"].Value = "BIST5";
-            dgvBistExcept4.Rows[4].Cells["UintTest"].Value = "BIST6";
-            dgvBistExcept4.Rows[5].Cells["UintTest"].Value = "BIST7";
-            dgvBistExcept4.Rows[6].Cells["UintTest"].Value = "BIST8";
-            dgvBistExcept4.Rows[7].Cells["UintTest"].Value = "BIST9";
-            dgvBistExcept4.Rows[8].Cells["UintTest"].Value = "BIST10";
-            dgvBistExcept4.Rows[9].Cells["UintTest"].Value = "BIST11";
+            dgvBistExcept4.Rows[0].Cells["UnitTest"].Value = "BIST ALL";
+            dgvBistExcept4.Rows[1].Cells["UnitTest"].Value = "BIST1\n\nBIST2";
+            dgvBistExcept4.Rows[2].Cells["UnitTest"].Value = "BIST3";
+            dgvBistExcept4.Rows[3].Cells["UnitTest"].Value = "BIST5";
+            dgvBistExcept4.Rows[4].Cells["UnitTest"].Value = "BIST6";
+            dgvBistExcept4.Rows[5].Cells["UnitTest"].Value = "BIST7";
+            dgvBistExcept4.Rows[6].Cells["UnitTest"].Value = "BIST8";
+            dgvBistExcept4.Rows[7].Cells["UnitTest"].Value = "BIST9";
+            dgvBistExcept4.Rows[8].Cells["UnitTest"].Value = "BIST10";
+            dgvBistExcept4.Rows[9].Cells["UnitTest"].Value = "BIST11";
             dgvBistExcept4[0, 0].Selected = false;
             dgvBistExcept4.Rows[0].Cells["Description"].Value = "Test All Items(Except BIST4)";
             dgvBistExcept4.Rows[1].Cells["Description"].Value = "Calibration Functoin Check\n\nTouch % Rate of Change Check";
@@ -120,7 +120,7 @@ namespace UnitedUI
 
             dgvBist4.RowCount = 1;
             dgvBist4.Rows[0].Height = HEIGHT_BIST_NO;
-            dgvBist4.Rows[0].Cells["UintTest4"].Value = "BIST4";
+            dgvBist4.Rows[0].Cells["UnitTest4"].Value = "BIST4";
             dgvBist4[0, 0].Selected = false;
             dgvBist4.Columns[3].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             dgvBist4.Rows[0].Cells["Description4"].Value = "Core Block의 F/F Test";
@@ -290,7 +290,7 @@ namespace UnitedUI
             #region 행번호와 헤더 컬럼명 예외처리
 
             // Header clicks have RowIndex -1, and only the test-name column starts a test.
-            if (e.RowIndex < 0 || dgvBistExcept4.Columns[e.ColumnIndex].Name != "UintTest")
+            if (e.RowIndex < 0 || dgvBistExcept4.Columns[e.ColumnIndex].Name != "UnitTest")
                 return;
 
             #endregion 행번호와 헤더 컬럼명 예외처리
@@ -305,7 +305,7 @@ namespace UnitedUI
 
             #region BIST ALL 인 경우
 
-            if (e.RowIndex == 0 && dgvBistExcept4.Columns[e.ColumnIndex].Name == "UintTest")
+            if (e.RowIndex == 0 && dgvBistExcept4.Columns[e.ColumnIndex].Name == "UnitTest")
             {
                 DoBistAll();
             }
@@ -314,7 +314,7 @@ namespace UnitedUI
 
             #region Bist Individual인 경우
 
-            else if (e.RowIndex > 0 && dgvBistExcept4.Columns[e.ColumnIndex].Name == "UintTest")
+            else if (e.RowIndex > 0 && dgvBistExcept4.Columns[e.ColumnIndex].Name == "UnitTest")
             {
                 string text = "";
                 // Row 0 is BIST ALL, so row n sends individual index n-1 to the board.
@@ -681,7 +681,7 @@ namespace UnitedUI
         {
             #region 행번호와 헤더 컬럼명 예외처리
 
-            if(e.RowIndex <= -1 || dgvBist4.Columns[e.ColumnIndex].Name != "UintTest4")
+            if(e.RowIndex <= -1 || dgvBist4.Columns[e.ColumnIndex].Name != "UnitTest4")
             {
                 return;
             }

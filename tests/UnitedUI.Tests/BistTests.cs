@@ -108,8 +108,8 @@ namespace UnitedUI.Tests
             DataGridView tests = Grid("dgvBistExcept4"), details = Grid("dgvDetailsExcept4");
 
             Assert.Equal(10, tests.Rows.Count);
-            Assert.Equal("BIST11", tests.Rows[9].Cells["UintTest"].Value);
-            Assert.Equal("BIST4", Grid("dgvBist4").Rows[0].Cells["UintTest4"].Value);
+            Assert.Equal("BIST11", tests.Rows[9].Cells["UnitTest"].Value);
+            Assert.Equal("BIST4", Grid("dgvBist4").Rows[0].Cells["UnitTest4"].Value);
             Assert.Equal(17, details.Rows.Count);
             Assert.Equal("0xFF / 0x1", details.Rows[12].Cells["Expected"].Value);
             Assert.Equal("0x3", Grid("dgvDetails4").Rows[0].Cells["Expected4"].Value);
