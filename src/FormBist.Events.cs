@@ -52,9 +52,9 @@ namespace UnitedUI
                 ClearGraphicalDetailedResult(i);
             }
 
-            for (int i = 0; i < m_listDgvDetails2.Count; i++)
+            for (int i = 0; i < m_listDgvDResults.Count; i++)
             {
-                ClearGraphicalDetailedResult2(i);
+                ClearGraphicalDResult(i);
             }
         }
 
@@ -218,7 +218,7 @@ namespace UnitedUI
 
         // The text grids of the graphical details and their grids of result images.
         private List<DataGridView> m_listDgvDetails;
-        private List<DataGridView> m_listDgvDetails2;
+        private List<DataGridView> m_listDgvDResults;
 
         public FormBist()
         {
@@ -230,7 +230,7 @@ namespace UnitedUI
                 dgvBist7Details, dgvBist8Details, dgvBist9Details, dgvBist10Details, dgvBist11Details,
                 dgvBist4Details,
             };
-            m_listDgvDetails2 = new List<DataGridView>
+            m_listDgvDResults = new List<DataGridView>
             {
                 dgvBistAllDResult, dgvBist1DResult, dgvBist2DResult, dgvBist3DResult, dgvBist5DResult,
                 dgvBist6DResult, dgvBist7DResult, dgvBist8DResult, dgvBist9DResult, dgvBist10DResult,
@@ -369,25 +369,25 @@ namespace UnitedUI
                 // row 11 and above shift by two.
                 if (e.RowIndex == 0)
                 {
-                    ClearGraphicalDetailedResult2(e.RowIndex);
+                    ClearGraphicalDResult(e.RowIndex);
                 }
                 else if (e.RowIndex == 1)
                 {
-                    ClearGraphicalDetailedResult2(e.RowIndex);
-                    ClearGraphicalDetailedResult2(e.RowIndex + 1);
+                    ClearGraphicalDResult(e.RowIndex);
+                    ClearGraphicalDResult(e.RowIndex + 1);
                 }
                 else if (e.RowIndex > 1 && e.RowIndex < 11)
                 {
-                    ClearGraphicalDetailedResult2(e.RowIndex + 1);
+                    ClearGraphicalDResult(e.RowIndex + 1);
                 }
                 else if (e.RowIndex == 11)
                 {
-                    ClearGraphicalDetailedResult2(e.RowIndex + 1);
-                    ClearGraphicalDetailedResult2(e.RowIndex + 2);
+                    ClearGraphicalDResult(e.RowIndex + 1);
+                    ClearGraphicalDResult(e.RowIndex + 2);
                 }
                 else
                 {
-                    ClearGraphicalDetailedResult2(e.RowIndex + 2);
+                    ClearGraphicalDResult(e.RowIndex + 2);
                 }
             }
 
@@ -432,17 +432,17 @@ namespace UnitedUI
         }
 
         // Bist ALL 시각화 결과 클리어
-        private void ClearGraphicalDetailedResult2(int itemIndex)
+        private void ClearGraphicalDResult(int itemIndex)
         {
-            for (int i = 0; i < m_listDgvDetails2[itemIndex].Columns.Count; i++)
+            for (int i = 0; i < m_listDgvDResults[itemIndex].Columns.Count; i++)
             {
-                m_listDgvDetails2[itemIndex].Rows[0].Cells[i].Value = IMG_TRANSPARENT;
+                m_listDgvDResults[itemIndex].Rows[0].Cells[i].Value = IMG_TRANSPARENT;
             }
         }
         private void ClearGraphicalDetailedResultBistAll(int colIndex)
         {
             // Entry 0 is the BIST ALL summary grid, with one column per individual test index.
-            m_listDgvDetails2[0].Rows[0].Cells[colIndex].Value = IMG_TRANSPARENT;
+            m_listDgvDResults[0].Rows[0].Cells[colIndex].Value = IMG_TRANSPARENT;
         }
 
         private void ClearOriginalDetailedResult(int itemIndex)
@@ -587,66 +587,66 @@ namespace UnitedUI
 
         private void nudBist5_2_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown nudBist5_2 = sender as NumericUpDown;
+            NumericUpDown nud = sender as NumericUpDown;
 
-            if (nudBist5_2 != null)
+            if (nud != null)
             {
                 try
                 {
                     // Rounds to the nearest multiple of 16, e.g. 40 becomes 48 (2.5 rounds to even
                     // 2, so 40 gives 32) since Convert.ToByte rounds half to even; a quotient
                     // above 255 throws OverflowException and the value falls back to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte(nudBist5_2.Value / (decimal)16)) * (decimal)16;
+                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / (decimal)16)) * (decimal)16;
                     // Setting Value raises ValueChanged again, but a multiple of 16 maps to
                     // itself, so the second pass changes nothing and the recursion stops.
-                    nudBist5_2.Value = value;
+                    nud.Value = value;
                 }
                 catch (Exception)
                 {
-                    nudBist5_2.Value = (decimal)0;
+                    nud.Value = (decimal)0;
                 }
             }
         }
 
         private void nudBist5_3_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown nudBist5_3 = sender as NumericUpDown;
+            NumericUpDown nud = sender as NumericUpDown;
 
-            if (nudBist5_3 != null)
+            if (nud != null)
             {
                 try
                 {
                     // Snaps to 0.1 plus a multiple of 0.05, e.g. 0.23 gives (0.13/0.05 = 2.6,
                     // rounded to 3) 0.25; a value below 0.1 makes ToByte throw and the control is
                     // reset to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte((nudBist5_3.Value - (decimal)0.1) / (decimal)0.05)) * (decimal)0.05 + (decimal)0.1;
-                    nudBist5_3.Value = value;
+                    decimal value = Convert.ToDecimal(Convert.ToByte((nud.Value - (decimal)0.1) / (decimal)0.05)) * (decimal)0.05 + (decimal)0.1;
+                    nud.Value = value;
                 }
                 catch (Exception)
                 {
                     // 0 is not on the 0.1 + n*0.05 grid, so this assignment fires the handler
                     // again, which then throws on the negative quotient and sets 0 once more; the
                     // control's Value setter does nothing when unchanged, which ends the loop.
-                    nudBist5_3.Value = (decimal)0;
+                    nud.Value = (decimal)0;
                 }
             }
         }
         private void nudBist9_2_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown nudBist9_2 = sender as NumericUpDown;
+            NumericUpDown nud = sender as NumericUpDown;
 
-            if (nudBist9_2 != null)
+            if (nud != null)
             {
                 try
                 {
                     // Same multiple-of-16 rounding as nudBist5_2, with overflow above 255*16
                     // falling back to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte(nudBist9_2.Value / (decimal)16)) * (decimal)16;
-                    nudBist9_2.Value = value;
+                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / (decimal)16)) * (decimal)16;
+                    nud.Value = value;
                 }
                 catch (Exception)
                 {
-                    nudBist9_2.Value = (decimal)0;
+                    nud.Value = (decimal)0;
                 }
             }
         }
@@ -721,7 +721,7 @@ namespace UnitedUI
             m_listDgvDetails[10].Rows[1].Cells[0].Value = "";
             m_listDgvDetails[10].Rows[1].Cells[0].Style.BackColor = Color.White;
             // Entry 12 is the graphical result slot for BIST4.
-            m_listDgvDetails2[12].Rows[0].Cells[0].Value = IMG_TRANSPARENT;
+            m_listDgvDResults[12].Rows[0].Cells[0].Value = IMG_TRANSPARENT;
         }
         #endregion Event Handlers
     }

@@ -466,7 +466,7 @@ namespace UnitedUI
             byte[] byteArr = new byte[3];
             // Index starts at 255 so a parse failure before the first byte matches neither table
             // branch nor any switch case and draws nothing.
-            int index = 255, bistIndex = 0;
+            int index = 255, position = 0;
             bool succeeded = false;
             ushort bist5Result = 0;
             string tsDiffSTR = "";
@@ -486,23 +486,23 @@ namespace UnitedUI
             {
                 // Result layout: the first byte is the BIST index, the second is "00" for a pass
                 // and anything else for a fail, then the detail bytes follow.
-                index = Convert.ToInt32(str.Substring(bistIndex, 2), 16);
-                bistIndex += 2;
-                succeeded = str.Substring(bistIndex, 2) == "00";
-                bistIndex += 2;
-                byteArr[0] = Convert.ToByte(str.Substring(bistIndex, 2), 16);
-                bistIndex += 2;
+                index = Convert.ToInt32(str.Substring(position, 2), 16);
+                position += 2;
+                succeeded = str.Substring(position, 2) == "00";
+                position += 2;
+                byteArr[0] = Convert.ToByte(str.Substring(position, 2), 16);
+                position += 2;
                 // For index 2 the four characters after the first data byte are one big-endian
                 // ushort. For example, "012C" gives 300. byteArr[1] and byteArr[2] stay 0 here.
                 if (index == 2)
                 {
-                    bist5Result = Convert.ToUInt16(str.Substring(bistIndex, 4), 16);
+                    bist5Result = Convert.ToUInt16(str.Substring(position, 4), 16);
                 }
                 else
                 {
-                    byteArr[1] = Convert.ToByte(str.Substring(bistIndex, 2), 16);
-                    bistIndex += 2;
-                    byteArr[2] = Convert.ToByte(str.Substring(bistIndex, 2), 16);
+                    byteArr[1] = Convert.ToByte(str.Substring(position, 2), 16);
+                    position += 2;
+                    byteArr[2] = Convert.ToByte(str.Substring(position, 2), 16);
                 }
             }
             catch (Exception e)
@@ -613,7 +613,7 @@ namespace UnitedUI
                         DisplayGraphicalDetailsBist11(byteArr, succeeded);
 
                         // The overall verdict is derived once the last test, index 8, arrives. It
-                        // is red if any summary cell in m_listDgvDetails2[0] holds IMG_RED.
+                        // is red if any summary cell in m_listDgvDResults[0] holds IMG_RED.
                         if (m_bistIndexForTimestamp == 0)
                         {
                             bool isAllBistPass = true;
@@ -621,7 +621,7 @@ namespace UnitedUI
                             {
                                 // This is a reference comparison, so it only matches cells
                                 // assigned the IMG_RED instance itself.
-                                if (m_listDgvDetails2[0].Rows[0].Cells[i].Value == (object)IMG_RED)
+                                if (m_listDgvDResults[0].Rows[0].Cells[i].Value == (object)IMG_RED)
                                 {
                                     isAllBistPass = false;
                                     break;
@@ -650,36 +650,36 @@ namespace UnitedUI
         /// </summary>
         private void DisplayGraphicalDetailsBist1_2(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[0].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[0].Value = succeeded ? IMG_GREEN : IMG_RED;
             for (int j = 0; j < m_listDgvDetails[1].Columns.Count; ++j)
             {
                 if ((details[1] & (1 << (7 - j))) == (1 << (7 - j)))
                 {
                     m_listDgvDetails[1].Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[1].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[1].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[1].Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[1].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[1].Rows[0].Cells[j].Value = IMG_RED;
                 }
 
                 if ((details[2] & (1 << (7 - j))) == (1 << (7 - j)))
                 {
                     m_listDgvDetails[1].Rows[3].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[2].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[2].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[1].Rows[3].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[2].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[2].Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
         }
 
         private void DisplayGraphicalDetailsBist3(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[1].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[1].Value = succeeded ? IMG_GREEN : IMG_RED;
             // The last column is skipped in this loop because its state comes from bit 0 of
             // details[2] below, giving nine cells from 8 + 1 bits.
             for (int j = 0; j < m_listDgvDetails[2].Columns.Count - 1; ++j)
@@ -687,37 +687,37 @@ namespace UnitedUI
                 if ((details[1] & (1 << (7 - j))) == (1 << (7 - j)))
                 {
                     m_listDgvDetails[2].Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[3].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[3].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[2].Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[3].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[3].Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
 
             if ((details[2] & 0x01) == 0x01)
             {
                 m_listDgvDetails[2].Rows[1].Cells[8].Style.BackColor = Color.YellowGreen;
-                m_listDgvDetails2[3].Rows[0].Cells[8].Value = IMG_GREEN;
+                m_listDgvDResults[3].Rows[0].Cells[8].Value = IMG_GREEN;
             }
             else
             {
                 m_listDgvDetails[2].Rows[1].Cells[8].Style.BackColor = Color.OrangeRed;
-                m_listDgvDetails2[3].Rows[0].Cells[8].Value = IMG_RED;
+                m_listDgvDResults[3].Rows[0].Cells[8].Value = IMG_RED;
             }
         }
 
         private void DisplayGraphicalDetailsBist5(UInt16 jittNum, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[2].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[2].Value = succeeded ? IMG_GREEN : IMG_RED;
             m_listDgvDetails[3].Rows[1].Cells[1].Value = jittNum.ToString();
-            m_listDgvDetails2[4].Rows[0].Cells[0].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[4].Rows[0].Cells[0].Value = succeeded ? IMG_GREEN : IMG_RED;
         }
 
         private void DisplayGraphicalDetailsBist6(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[3].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[3].Value = succeeded ? IMG_GREEN : IMG_RED;
             // Only bits 2, 1 and 0 of details[1] are used, in that order, across the three
             // columns.
             for (int j = 0; j < 3; ++j)
@@ -725,49 +725,49 @@ namespace UnitedUI
                 if ((details[1] & (0x04 >> j)) == (0x04 >> j))
                 {
                     m_listDgvDetails[4].Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[5].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[5].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[4].Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[5].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[5].Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
         }
 
         private void DisplayGraphicalDetailsBist7(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[4].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[4].Value = succeeded ? IMG_GREEN : IMG_RED;
             // Column j reflects bit 7 - j of details[0], matching the CS8 to CS1 headers.
             for (int j = 0; j < 8; ++j)
             {
                 if ((details[0] & (0x80 >> j)) == (0x80 >> j))
                 {
                     m_listDgvDetails[5].Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[6].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[6].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[5].Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[6].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[6].Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
         }
 
         private void DisplayGraphicalDetailsBist9(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[6].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[6].Value = succeeded ? IMG_GREEN : IMG_RED;
             for (int j = 0; j < 8; ++j)
             {
                 if ((details[1] & (0x80 >> j)) == (0x80 >> j))
                 {
                     m_listDgvDetails[7].Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    m_listDgvDetails2[8].Rows[0].Cells[j].Value = IMG_GREEN;
+                    m_listDgvDResults[8].Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
                     m_listDgvDetails[7].Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    m_listDgvDetails2[8].Rows[0].Cells[j].Value = IMG_RED;
+                    m_listDgvDResults[8].Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
 
@@ -775,86 +775,86 @@ namespace UnitedUI
             if ((details[2] & 0x01) == 0x01)
             {
                 m_listDgvDetails[7].Rows[1].Cells[8].Style.BackColor = Color.YellowGreen;
-                m_listDgvDetails2[8].Rows[0].Cells[8].Value = IMG_GREEN;
+                m_listDgvDResults[8].Rows[0].Cells[8].Value = IMG_GREEN;
             }
             else
             {
                 m_listDgvDetails[7].Rows[1].Cells[8].Style.BackColor = Color.OrangeRed;
-                m_listDgvDetails2[8].Rows[0].Cells[8].Value = IMG_RED;
+                m_listDgvDResults[8].Rows[0].Cells[8].Value = IMG_RED;
             }
         }
 
         /// <summary>
-        /// Serves BIST 8 and BIST 10. bistIndex selects the grids, and bistIndex - 3 gives summary
+        /// Serves BIST 8 and BIST 10. bistNo selects the grids, and bistNo - 3 gives summary
         /// column 5 or 7.
         /// </summary>
-        private void DisplayGraphicalDetailsBist8_10(byte[] details, bool succeeded, int bistIndex)
+        private void DisplayGraphicalDetailsBist8_10(byte[] details, bool succeeded, int bistNo)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[bistIndex - 3].Value = succeeded ? IMG_GREEN : IMG_RED;
-            DataGridView secDgv = bistIndex == 8 ? m_listDgvDetails[6] : m_listDgvDetails[8];
-            DataGridView thrDgv = bistIndex == 8 ? m_listDgvDetails2[7] : m_listDgvDetails2[9];
+            m_listDgvDResults[0].Rows[0].Cells[bistNo - 3].Value = succeeded ? IMG_GREEN : IMG_RED;
+            DataGridView detailsDgv = bistNo == 8 ? m_listDgvDetails[6] : m_listDgvDetails[8];
+            DataGridView resultDgv = bistNo == 8 ? m_listDgvDResults[7] : m_listDgvDResults[9];
             for (int j = 0; j < 4; ++j)
             {
                 // Bits 3 down to 0 of details[1] map to the four Write columns, so 0x0A passes
                 // columns 0 and 2.
                 if ((details[1] & (0x08 >> j)) == (0x08 >> j))
                 {
-                    secDgv.Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
-                    thrDgv.Rows[0].Cells[j].Value = IMG_GREEN;
+                    detailsDgv.Rows[1].Cells[j].Style.BackColor = Color.YellowGreen;
+                    resultDgv.Rows[0].Cells[j].Value = IMG_GREEN;
                 }
                 else
                 {
-                    secDgv.Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
-                    thrDgv.Rows[0].Cells[j].Value = IMG_RED;
+                    detailsDgv.Rows[1].Cells[j].Style.BackColor = Color.OrangeRed;
+                    resultDgv.Rows[0].Cells[j].Value = IMG_RED;
                 }
             }
         }
 
         private void DisplayGraphicalDetailsBist11(byte[] details, bool succeeded)
         {
-            m_listDgvDetails2[0].Rows[0].Cells[8].Value = succeeded ? IMG_GREEN : IMG_RED;
+            m_listDgvDResults[0].Rows[0].Cells[8].Value = succeeded ? IMG_GREEN : IMG_RED;
             // Bits 3-2 and bits 1-0 of details[1] are two 2-bit codes. 00 means all good, 01 one
             // bad, 11 all bad, and 10 is shown as Unknown.
             if ((details[1] & 0x0C) == 0x00)
             {
                 m_listDgvDetails[9].Rows[1].Cells[0].Value = "All Good";
-                m_listDgvDetails2[10].Rows[0].Cells[0].Value = IMG_GREEN;
+                m_listDgvDResults[10].Rows[0].Cells[0].Value = IMG_GREEN;
             }
             else if ((details[1] & 0x0C) == 0x04)
             {
                 m_listDgvDetails[9].Rows[1].Cells[0].Value = "2 Reg. Good/1-Reg. Bad";
-                m_listDgvDetails2[10].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[10].Rows[0].Cells[0].Value = IMG_RED;
             }
             else if ((details[1] & 0x0C) == 0x0C)
             {
                 m_listDgvDetails[9].Rows[1].Cells[0].Value = "All Bad";
-                m_listDgvDetails2[10].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[10].Rows[0].Cells[0].Value = IMG_RED;
             }
             else
             {
                 m_listDgvDetails[9].Rows[1].Cells[0].Value = "Unknown";
-                m_listDgvDetails2[10].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[10].Rows[0].Cells[0].Value = IMG_RED;
             }
 
             if ((details[1] & 0x03) == 0x00)
             {
                 m_listDgvDetails[9].Rows[1].Cells[1].Value = "All Good";
-                m_listDgvDetails2[11].Rows[0].Cells[0].Value = IMG_GREEN;
+                m_listDgvDResults[11].Rows[0].Cells[0].Value = IMG_GREEN;
             }
             else if ((details[1] & 0x03) == 0x01)
             {
                 m_listDgvDetails[9].Rows[1].Cells[1].Value = "2 Reg. Good/1-Reg. Bad";
-                m_listDgvDetails2[11].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[11].Rows[0].Cells[0].Value = IMG_RED;
             }
             else if ((details[1] & 0x03) == 0x03)
             {
                 m_listDgvDetails[9].Rows[1].Cells[1].Value = "All Bad";
-                m_listDgvDetails2[11].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[11].Rows[0].Cells[0].Value = IMG_RED;
             }
             else
             {
                 m_listDgvDetails[9].Rows[1].Cells[1].Value = "Unknown";
-                m_listDgvDetails2[11].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[11].Rows[0].Cells[0].Value = IMG_RED;
             }
         }
 
@@ -864,12 +864,12 @@ namespace UnitedUI
             if ((details[0] & 0x03) == 0x03)
             {
                 m_listDgvDetails[10].Rows[1].Cells[0].Style.BackColor = Color.YellowGreen;
-                m_listDgvDetails2[12].Rows[0].Cells[0].Value = IMG_GREEN;
+                m_listDgvDResults[12].Rows[0].Cells[0].Value = IMG_GREEN;
             }
             else
             {
                 m_listDgvDetails[10].Rows[1].Cells[0].Style.BackColor = Color.OrangeRed;
-                m_listDgvDetails2[12].Rows[0].Cells[0].Value = IMG_RED;
+                m_listDgvDResults[12].Rows[0].Cells[0].Value = IMG_RED;
             }
         }
 
