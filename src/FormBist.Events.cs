@@ -395,8 +395,7 @@ namespace UnitedUI
 
             // Timer start is taken only after the packets are sent and grids cleared; the tick
             // handler measures from here.
-            DateTime now = DateTime.Now;
-            m_start = new TimeSpan(now.Ticks);
+            m_start = new TimeSpan(DateTime.Now.Ticks);
             m_bistIndexForTimestamp = e.RowIndex;
             tmrBist.Enabled = true;
         }
@@ -596,14 +595,14 @@ namespace UnitedUI
                     // Rounds to the nearest multiple of 16, e.g. 40 becomes 48 (2.5 rounds to even
                     // 2, so 40 gives 32) since Convert.ToByte rounds half to even; a quotient
                     // above 255 throws OverflowException and the value falls back to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / (decimal)16)) * (decimal)16;
+                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / 16)) * 16;
                     // Setting Value raises ValueChanged again, but a multiple of 16 maps to
                     // itself, so the second pass changes nothing and the recursion stops.
                     nud.Value = value;
                 }
                 catch (Exception)
                 {
-                    nud.Value = (decimal)0;
+                    nud.Value = 0;
                 }
             }
         }
@@ -619,7 +618,7 @@ namespace UnitedUI
                     // Snaps to 0.1 plus a multiple of 0.05, e.g. 0.23 gives (0.13/0.05 = 2.6,
                     // rounded to 3) 0.25; a value below 0.1 makes ToByte throw and the control is
                     // reset to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte((nud.Value - (decimal)0.1) / (decimal)0.05)) * (decimal)0.05 + (decimal)0.1;
+                    decimal value = Convert.ToDecimal(Convert.ToByte((nud.Value - 0.1M) / 0.05M)) * 0.05M + 0.1M;
                     nud.Value = value;
                 }
                 catch (Exception)
@@ -627,7 +626,7 @@ namespace UnitedUI
                     // 0 is not on the 0.1 + n*0.05 grid, so this assignment fires the handler
                     // again, which then throws on the negative quotient and sets 0 once more; the
                     // control's Value setter does nothing when unchanged, which ends the loop.
-                    nud.Value = (decimal)0;
+                    nud.Value = 0;
                 }
             }
         }
@@ -641,24 +640,21 @@ namespace UnitedUI
                 {
                     // Same multiple-of-16 rounding as nudBist5_2, with overflow above 255*16
                     // falling back to 0.
-                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / (decimal)16)) * (decimal)16;
+                    decimal value = Convert.ToDecimal(Convert.ToByte(nud.Value / 16)) * 16;
                     nud.Value = value;
                 }
                 catch (Exception)
                 {
-                    nud.Value = (decimal)0;
+                    nud.Value = 0;
                 }
             }
         }
 
         private void tmrBist_Tick(object sender, EventArgs e)
         {
-            DateTime now = DateTime.Now;
-            // The start and this value are built from the whole date, so a run from 23:59:59.900
+            // The start and the time now are built from the whole date, so a run from 23:59:59.900
             // to 00:00:00.150 on the next day, or the next month, gives 250 ms.
-            TimeSpan ts = new TimeSpan(now.Ticks);
-
-            m_tsDiff = ts - m_start;
+            m_tsDiff = new TimeSpan(DateTime.Now.Ticks) - m_start;
 
             // Index 10 is reserved for the BIST4 grid by dgvBist4_CellClick; 0..9 are the rows of
             // dgvBistExcept4.
@@ -693,8 +689,7 @@ namespace UnitedUI
 
             tmrBist.Enabled = true;
 
-            DateTime now = DateTime.Now;
-            m_start = new TimeSpan(now.Ticks);
+            m_start = new TimeSpan(DateTime.Now.Ticks);
             // 10 routes the timer display to the BIST4 grid instead of dgvBistExcept4.
             m_bistIndexForTimestamp = 10;
 

@@ -473,11 +473,9 @@ namespace UnitedUI
             // The timer is stopped before the end time is taken so the measured span does not
             // include its further ticks.
             tmrBist.Enabled = false;
-            DateTime end = DateTime.Now;
             // The whole date is part of the span so a run crossing midnight or a month boundary
             // still subtracts correctly.
-            TimeSpan m_end = new TimeSpan(end.Ticks);
-            m_tsDiff = m_end - m_start;
+            m_tsDiff = new TimeSpan(DateTime.Now.Ticks) - m_start;
             // Shows whole seconds and the first two millisecond digits. For example, 3 s 457 ms
             // shows as "3:45". Only the Seconds component is used, so minutes are dropped.
             tsDiffSTR = string.Format("{0:#0}:{1}", m_tsDiff.Seconds, m_tsDiff.Milliseconds.ToString("D3").Substring(0, 2));
@@ -621,7 +619,7 @@ namespace UnitedUI
                             {
                                 // This is a reference comparison, so it only matches cells
                                 // assigned the IMG_RED instance itself.
-                                if (m_listDgvDResults[0].Rows[0].Cells[i].Value == (object)IMG_RED)
+                                if (m_listDgvDResults[0].Rows[0].Cells[i].Value == IMG_RED)
                                 {
                                     isAllBistPass = false;
                                     break;
@@ -635,7 +633,7 @@ namespace UnitedUI
                 case 9:
                     {
                         dgvDetails4.Rows[0].Cells["Tested4"].Value = string.Format("0x{0:X1}", byteArr[0]);
-                        if (!succeeded && !succeeded) SetDgvDetailsColor4(0);
+                        if (!succeeded) SetDgvDetailsColor4(0);
                         DisplayGraphicalDetailsBist4(byteArr, succeeded);
                         break;
                     }
